@@ -29,7 +29,7 @@ public class GameManagerScript : MonoBehaviour
 		public static bool isShouting;
 
 		//String to check objective.
-		public string StngObjective, StngLevelCash, StngMinHS, StrngHSGamePlay, StrngTagLine;
+		public string StngObjective, StngLevelCash = "", StngMinHS = "", StrngHSGamePlay, StrngTagLine;
 
 		//Integer
 		public int killEnemy, enemyIndex, kill_Count;
@@ -130,7 +130,8 @@ public class GameManagerScript : MonoBehaviour
 				timestop = false;
 
 				if (PlayerPrefs.GetString ("SceneName") == "SMode") {
-
+						// Areas 1 to 3 activate distinct enemies from this permutation.
+						DecimalRandomGenerate (Arr_Enemies.Length);
 
 						if (PlayerPrefs.GetInt ("SceneNumber") == 0) {
 
@@ -382,11 +383,8 @@ public class GameManagerScript : MonoBehaviour
 										StngLevelCash = "Level Cash: $ " + levelCash;
 										UpgradeGunText.text = "Upgraded Gun Needed " ;
 					
-										// Unlike scene 0, indexes are drawn independently, so the
-										// same enemy can be picked more than once and fewer than
-										// LevelNumber+3 distinct enemies may become active.
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 3); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 1) {
@@ -405,7 +403,7 @@ public class GameManagerScript : MonoBehaviour
 										StngLevelCash = "Level Cash: $ " + levelCash;
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 4); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 2) {
@@ -425,7 +423,7 @@ public class GameManagerScript : MonoBehaviour
 										StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 3); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 3) {
@@ -445,7 +443,7 @@ public class GameManagerScript : MonoBehaviour
 										StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 3); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 4) {
@@ -488,7 +486,7 @@ public class GameManagerScript : MonoBehaviour
 
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 2); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 5) {
@@ -509,7 +507,7 @@ public class GameManagerScript : MonoBehaviour
 										StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 2); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 6) {
@@ -530,7 +528,7 @@ public class GameManagerScript : MonoBehaviour
 										StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 1); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 7) {
@@ -551,7 +549,7 @@ public class GameManagerScript : MonoBehaviour
 										StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber")); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								}
@@ -596,7 +594,7 @@ public class GameManagerScript : MonoBehaviour
 
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 2); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} 
@@ -617,7 +615,7 @@ public class GameManagerScript : MonoBehaviour
 
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 2); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 2) {
@@ -637,7 +635,7 @@ public class GameManagerScript : MonoBehaviour
 										StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 1); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 3) {
@@ -658,7 +656,7 @@ public class GameManagerScript : MonoBehaviour
 					
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 1); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 4) {
@@ -701,7 +699,7 @@ public class GameManagerScript : MonoBehaviour
 
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 3); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 5) {
@@ -722,7 +720,7 @@ public class GameManagerScript : MonoBehaviour
 										StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 1); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 6) {
@@ -743,7 +741,7 @@ public class GameManagerScript : MonoBehaviour
 										StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 2); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 7) {
@@ -764,7 +762,7 @@ public class GameManagerScript : MonoBehaviour
 										StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 1); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								}
@@ -811,7 +809,7 @@ public class GameManagerScript : MonoBehaviour
 
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 3); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 1) {
@@ -831,7 +829,7 @@ public class GameManagerScript : MonoBehaviour
 
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 2); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 2) {
@@ -852,7 +850,7 @@ public class GameManagerScript : MonoBehaviour
 
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 2); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 3) {
@@ -873,7 +871,7 @@ public class GameManagerScript : MonoBehaviour
 										StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 1); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 4) {
@@ -920,7 +918,7 @@ public class GameManagerScript : MonoBehaviour
 
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 2); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 5) {
@@ -941,7 +939,7 @@ public class GameManagerScript : MonoBehaviour
 										StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 1); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 6) {
@@ -962,7 +960,7 @@ public class GameManagerScript : MonoBehaviour
 										StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 3); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								} else if (PlayerPrefs.GetInt ("LevelNumber") == 7) {
@@ -983,7 +981,7 @@ public class GameManagerScript : MonoBehaviour
 										StngMinHS = "Minimum HeadShot: " + MinHeadShot;
 					
 										for (int i = 0; i < (PlayerPrefs.GetInt ("LevelNumber") + 2); i++) {
-												enemyIndex = UnityEngine.Random.Range (0, Arr_Enemies.Length);
+												enemyIndex = randomNumbers [i];
 												Arr_Enemies [enemyIndex].SetActive (true);//LevelWise Enemy Generated
 										}
 								}
@@ -1326,8 +1324,6 @@ public class GameManagerScript : MonoBehaviour
 				GameOverPannel.SetActive (true);
 		SummaryPanel.SetActive (true);
 				Summary ();
-				// Freezing time here leaves the summary coroutines waiting on WaitForSeconds,
-				// which use scaled time.
 				Time.timeScale = 0;
 				GamePlayCanvas.SetActive (false);
 				GameObject.Find ("Player").GetComponent<FPSInputController> ().enabled = false;
@@ -1371,7 +1367,7 @@ public class GameManagerScript : MonoBehaviour
 				// Counts up from 0 to levelCash inclusive, one step per wait; a wait under a frame
 				// still costs at least a frame, so large values take many frames.
 				while (Cash <= levelCash) {
-						yield return new WaitForSeconds (0.0001f);
+						yield return StartCoroutine (WaitForRealSeconds (0.0001f));
 						LC_Text.text = Cash.ToString ();
 						Cash++;
 				}
@@ -1396,7 +1392,7 @@ public class GameManagerScript : MonoBehaviour
 		{
 				int HeadShot = 0;
 				while (HeadShot <= headShotCount) {
-						yield return new WaitForSeconds (0.3f);
+						yield return StartCoroutine (WaitForRealSeconds (0.3f));
 						HSK_Text.text = HeadShot.ToString ();
 						HeadShot++;
 				}
@@ -1406,7 +1402,7 @@ public class GameManagerScript : MonoBehaviour
 		{
 				int HSKill = 0;
 				while (HSKill <= HeadSAmount) {
-						yield return new WaitForSeconds (0.01f);
+						yield return StartCoroutine (WaitForRealSeconds (0.01f));
 						HSA_Text.text = HSKill.ToString ();
 						HSKill++;
 				}
@@ -1416,7 +1412,7 @@ public class GameManagerScript : MonoBehaviour
 		{
 				int BodyShot = 0;
 				while (BodyShot <= bodyShotCount) {
-						yield return new WaitForSeconds (0.3f);
+						yield return StartCoroutine (WaitForRealSeconds (0.3f));
 						BSK_Text.text = BodyShot.ToString ();
 						BodyShot++;
 				}
@@ -1426,7 +1422,7 @@ public class GameManagerScript : MonoBehaviour
 		{
 				int BSKill = 0;
 				while (BSKill <= BodySAmount) {
-						yield return new WaitForSeconds (0.01f);
+						yield return StartCoroutine (WaitForRealSeconds (0.01f));
 						BSA_Text.text = BSKill.ToString ();
 						BSKill++;
 				}
@@ -1436,7 +1432,7 @@ public class GameManagerScript : MonoBehaviour
 		{
 				int BodyShot = 0;
 				while (BodyShot <= totalKilled) {
-						yield return new WaitForSeconds (0.3f);
+						yield return StartCoroutine (WaitForRealSeconds (0.3f));
 						TK_Text.text = BodyShot.ToString ();
 						BodyShot++;
 				}
@@ -1447,7 +1443,7 @@ public class GameManagerScript : MonoBehaviour
 		{
 				int Cash = 0;
 				while (Cash <= TotalHBSAmount) {
-						yield return new WaitForSeconds (0.01f);
+						yield return StartCoroutine (WaitForRealSeconds (0.01f));
 						TBHSA_Text.text = Cash.ToString ();
 						Cash++;
 				}
@@ -1466,7 +1462,7 @@ public class GameManagerScript : MonoBehaviour
 						btnRetry.interactable = false;
 						btnRetrySecnd.interactable = false;
 						ScoringSoundControl ();
-						yield return new WaitForSeconds (0.0001f);
+						yield return StartCoroutine (WaitForRealSeconds (0.0001f));
 						CE_Text.text = cash.ToString ();
 						btnGoBack.interactable = true;
 						btnNextLevel.interactable = true;
@@ -1574,6 +1570,15 @@ public class GameManagerScript : MonoBehaviour
 		}
 		}
 		
+		// Waits in real time, so that the counters and the typing run while time is frozen.
+		public IEnumerator WaitForRealSeconds (float time)
+		{
+				float start = Time.realtimeSinceStartup;
+				while (Time.realtimeSinceStartup < start + time) {
+						yield return null;
+				}
+		}
+		
 		public void Txtdelay ()
 		{
 				StartCoroutine (TypeText ());
@@ -1590,7 +1595,7 @@ public class GameManagerScript : MonoBehaviour
 										audio.PlayOneShot (Typingsound.clip);
 								}
 						}
-						yield return new WaitForSeconds (0.08f);
+						yield return StartCoroutine (WaitForRealSeconds (0.08f));
 				}
 				
 				foreach (char letter in StngLevelCash.ToCharArray()) {
@@ -1600,11 +1605,9 @@ public class GameManagerScript : MonoBehaviour
 										audio.PlayOneShot (Typingsound.clip);
 								}
 						}
-						yield return new WaitForSeconds (0.08f);
+						yield return StartCoroutine (WaitForRealSeconds (0.08f));
 				}
 				
-				// StngMinHS is null on levels that never set it, and ToCharArray then throws; it
-				// needs a value for btnStart to be re-enabled.
 				foreach (char letter in StngMinHS.ToCharArray()) {
 						MinHeadShotText.text += letter;
 						if (PlayerPrefs.GetInt ("sound") == 1) {//sound on
@@ -1612,7 +1615,7 @@ public class GameManagerScript : MonoBehaviour
 										audio.PlayOneShot (Typingsound.clip);
 								}
 						}
-						yield return new WaitForSeconds (0.08f);
+						yield return StartCoroutine (WaitForRealSeconds (0.08f));
 				}
 				btnStart.interactable = true;
 		}

@@ -87,6 +87,7 @@ public class GamePlay_UIScript : MonoBehaviour
 
 	public void Resume()
 	{
+		Time.timeScale = 1f;
 		if (PlayerPrefs.GetInt("music") == 1)
 		{
 			this.SoundController.Musix.Play();

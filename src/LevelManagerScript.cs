@@ -60,7 +60,8 @@ public class LevelManagerScript : MonoBehaviour {
 	private GunStore_manage GunStore;
 	// Use this for initialization
 	void Start () {
-		
+		// A mission left from its pause or result panel leaves time frozen.
+		Time.timeScale = 1;
 		btnLetsPlayS1.gameObject.SetActive(false);
 		btnLetsPlayS2.gameObject.SetActive(false);
 		btnLetsPlayS3.gameObject.SetActive(false);

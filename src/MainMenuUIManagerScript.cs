@@ -36,6 +36,8 @@ public class MainMenuUIManagerScript : MonoBehaviour {
 	}
 	// Use this for initialization
 	void Start () {
+		// A mission left from its pause or result panel leaves time frozen.
+		Time.timeScale = 1;
 		btnEndlessMode.interactable = false;
 		Loading = true;
 		// The loading bar plays only once per app run, because quitting resets this flag to 0.
