@@ -181,7 +181,7 @@ public static class Scenes
 		// Ten enemies on a ring 40 m about the player, a head above each body.
 		GameObject[] enemies = new GameObject[10];
 		for (int i = 0; i < enemies.Length; i++) {
-			double angle = i * Math.PI / 5;
+			double angle = (i + 0.5) * Math.PI / 5;
 			enemies[i] = Make ("Enemy" + i, null, false);
 			enemies[i].transform.position = new Vector3 (40 * (float)Math.Sin (angle), 1, 40 * (float)Math.Cos (angle));
 			enemies[i].AddComponent<Collider> ().radius = 0.6f;
