@@ -17,7 +17,6 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public static Vector3 forward { get { return new Vector3 (0, 0, 1); } }
 		public float magnitude { get { return (float)Math.Sqrt (Dot (this, this)); } }
 		public Vector3 normalized { get { return this * (1 / magnitude); } }
 
