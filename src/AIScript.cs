@@ -8,7 +8,7 @@ public class AIScript : MonoBehaviour {
 
 	public AIState State = AIState.Idle;
 	public float AttackRange = 100f;
-	public float FireRate = 6f;
+	public float FireRate = 7f;
 	public int Damage = 10;
 	GameObject Player;
 

@@ -93,7 +93,7 @@ public class MissionTests : Play
 		Mission (0, 0);
 		Do ("wait 1.2");
 		Assert.Contains ("playing Shout", Shown ("GameManager"));
-		Do ("wait 30.5");
+		Do ("wait 35.5");
 		Assert.Equal (0, GameObject.Find ("PlayerHP").GetComponent<Slider> ().value);
 		Assert.True (Active ("PlayerDeadObj(Clone)"));
 		Do ("wait 2.5");
