@@ -86,6 +86,7 @@ namespace UnityEngine
 			foreach (GameObject o in destroyQueue.ToArray ())
 				Remove (o);
 			destroyQueue.Clear ();
+			Halt ();
 			Input.keys.Clear ();
 			Input.buttons.Clear ();
 			if (quit) {
@@ -138,7 +139,6 @@ namespace UnityEngine
 			o.destroyed = true;
 			o.transform.parent = null;
 			objects.Remove (o);
-			Halt ();
 		}
 
 		// Awake for each component of an object that has just become active, and its children.
@@ -169,18 +169,22 @@ namespace UnityEngine
 			for (int i = 0; i < colliders.Count; i++)
 				for (int j = i + 1; j < colliders.Count; j++) {
 					Collider a = colliders[i], b = colliders[j];
-					Tuple<Collider, Collider> pair = Tuple.Create (a, b);
 					if (!a.isTrigger && !b.isTrigger)
 						continue;
+					Tuple<Collider, Collider> pair = Tuple.Create (a, b);
 					if (Vector3.Distance (a.transform.position, b.transform.position) >= a.radius + b.radius)
 						touching.Remove (pair);
 					else if (touching.Add (pair)) {
-						foreach (MonoBehaviour m in a.gameObject.components.OfType<MonoBehaviour> ().ToArray ())
-							m.Send ("OnTriggerEnter", b);
-						foreach (MonoBehaviour m in b.gameObject.components.OfType<MonoBehaviour> ().ToArray ())
-							m.Send ("OnTriggerEnter", a);
+						Enter (a, b);
+						Enter (b, a);
 					}
 				}
+		}
+
+		static void Enter (Collider self, Collider other)
+		{
+			foreach (MonoBehaviour m in self.gameObject.components.OfType<MonoBehaviour> ().ToArray ())
+				m.Send ("OnTriggerEnter", other);
 		}
 	}
 
@@ -275,12 +279,17 @@ namespace UnityEngine
 		public static void SetInt (string key, int value)
 		{
 			saved.Ints[key] = value;
-			File.WriteAllText (file, JsonSerializer.Serialize (saved));
+			Save ();
 		}
 
 		public static void SetString (string key, string value)
 		{
 			saved.Strings[key] = value;
+			Save ();
+		}
+
+		static void Save ()
+		{
 			File.WriteAllText (file, JsonSerializer.Serialize (saved));
 		}
 	}
