@@ -1,5 +1,5 @@
 // The console player: plays the Unity player's part for the game's scenes (Scenes.cs), taking one
-// command a line from standard input. See ../shared/ENGINE.md.
+// command a line from standard input.
 using System;
 using System.Globalization;
 using System.Linq;

@@ -105,8 +105,8 @@ public class MainMenuUIManagerScript : MonoBehaviour {
 			if(JsonParsing.str_AMinterstitial_onloading=="1"){
 				this.gameObject.GetComponent<GoogleMobileAdsDemoScript>().ShowInterstitial();
 			}	
-			// Loading is set to false once the bar is full, so endless mode can start only once
-			// per scene visit.
+			// Loading is set to false once endless mode's own bar starts the load, so endless mode
+			// can start only once per scene visit.
 			if(Loading)
 			{
 				LoadingImage.SetActive(true);
@@ -217,7 +217,6 @@ public class MainMenuUIManagerScript : MonoBehaviour {
 			}
 			if(LoadingSlider.value>=LoadingSlider.maxValue)
 			{
-				Loading = false;
 				LoadingImage.SetActive(false);
 			}
 		}

@@ -132,6 +132,15 @@ public class MenuTests : Play
 	}
 
 	[Fact]
+	public void EndlessModeStartsOnAStartWhoseFirstLaunchBarPlayed ()
+	{
+		Do ("wait 10", "click SMode", "wait 1", "click Next", "click Back", "quit");
+		Program.Begin (Prefs);
+		Do ("wait 10", "click EMode", "wait 20");
+		Assert.Equal ("MegaCitySceneWithNewBuildings", Engine.Levels[Application.loadedLevel]);
+	}
+
+	[Fact]
 	public void AMissionOpensOnItsTypedObjectiveAndStartShowsTheGun ()
 	{
 		Mission (0, 2, false);

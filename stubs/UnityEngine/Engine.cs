@@ -1,6 +1,6 @@
 // Stand-in for the Unity 4.6 engine: the player's frame loop and scene list (Engine), and the
 // engine's statics that this project calls (Time, Application, Input, PlayerPrefs, Debug, Random,
-// Mathf). See ../shared/ENGINE.md.
+// Mathf).
 using System;
 using System.Collections.Generic;
 using System.IO;

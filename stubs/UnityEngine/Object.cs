@@ -1,5 +1,5 @@
 // Stand-in for the Unity 4.6 engine (UnityEngine): objects, components, behaviours and their
-// messages, coroutines and invokes, with only what this project calls. See ../shared/ENGINE.md.
+// messages, coroutines and invokes, with only what this project calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for the Unity 4.6 engine: vectors, rotations, sphere colliders, raycasts and audio
-// sources, with only what this project calls. See ../shared/ENGINE.md.
+// sources, with only what this project calls.
 using System;
 using System.Collections.Generic;
 using System.Linq;
