@@ -1175,7 +1175,7 @@ public class GameManagerScript : MonoBehaviour
 			if (GameObject.Find ("LevelFailedPanel") || GameObject.Find ("PausePanel") || GameObject.Find ("LevelCompletedPanel") || GameObject.Find ("ObjectivePanel")) {
 				return;
 			} else {
-				if (levelFailed) {
+				if (levelFailed || levelCompleted) {
 					return;
 				}
 				if (PlayerHealth.HP <= 0) {									
@@ -1206,7 +1206,7 @@ public class GameManagerScript : MonoBehaviour
 		}
 
 										//when objective is achived.
-										if (!levelCompleted && kill_Count == killEnemy && PlayerHealth.HP >= 0 && PlayerPrefs.GetString ("SceneName") == "SMode" && GameTime >= 0.1)
+										if (!levelCompleted && !levelFailed && kill_Count == killEnemy && PlayerHealth.HP >= 0 && PlayerPrefs.GetString ("SceneName") == "SMode" && GameTime >= 0.1)
 										if (GameObject.Find ("LevelFailedPanel") || GameObject.Find ("PausePanel") || GameObject.Find ("LevelCompletedPanel") || GameObject.Find ("ObjectivePanel")) {
 												return;
 										} else {

@@ -154,11 +154,9 @@ public class GamePlay_UIScript : MonoBehaviour
 			this.stngBullets = " " + this.GunManager.ClipSize + "/" + this.GunManager.Clip;
 			if (this.GunManager.Clip <= 0 && this.GunManager.ClipSize > 0)
 			{
-				// The spare ammo always drops by 3 and the clip becomes 3. With a spare count that
-				// isn't a multiple of 3, for example 4 to 1 to -2, the spare count can go
-				// negative.
-				this.GunManager.ClipSize -= 3;
-				this.GunManager.Clip = 3;
+				// The clip takes 3 rounds from the spare ammo, or what is left of it.
+				this.GunManager.Clip = this.GunManager.ClipSize < 3 ? this.GunManager.ClipSize : 3;
+				this.GunManager.ClipSize -= this.GunManager.Clip;
 			}
 			else if (this.GunManager.ClipSize <= 0 && this.GunManager.Clip <= 0)
 			{

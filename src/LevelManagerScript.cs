@@ -426,8 +426,8 @@ public class LevelManagerScript : MonoBehaviour {
 				}
 				LoadingDelay();
 			}
-			// The isLoadingLevel check keeps a scene load from being queued twice.
-			if(LoadingSlider.value>=LoadingSlider.maxValue && !Application.isLoadingLevel)
+			// The Loading check keeps a scene load from being queued twice.
+			if(LoadingSlider.value>=LoadingSlider.maxValue && !Application.isLoadingLevel && Loading)
 			{
 				IsLevelLoad(curLevelNum);
 				Loading = false;

@@ -72,6 +72,10 @@ public class MissionTests : Play
 		Assert.Equal (" ' Objective Incomplete ' ", TextOf ("Reason"));
 		Assert.Equal (500 + 3 * 10, PlayerPrefs.GetInt ("Cash"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("0_LevelLock_4"));
+		// The fail panel counts up the cash too, then lets its buttons be tapped.
+		Do ("wait 2");
+		Assert.Equal ("30", TextOf ("CashEarned"));
+		Assert.Equal ("  Restart [button]", Shown ("Restart"));
 	}
 
 	[Fact]
@@ -83,8 +87,13 @@ public class MissionTests : Play
 		Assert.DoesNotContain ("playing", Ticks ());
 		Do ("wait 7");
 		Assert.Contains ("playing Tick", Ticks ());
-		Do ("wait 10");
+		// The last kill, in the two seconds before the fail panel, doesn't win as well.
+		Do ("wait 7");
+		Shoot (Enemies ()[0]);
+		Do ("wait 3");
 		Assert.Equal (" ' Time Out ' ", TextOf ("Reason"));
+		Assert.Equal (500 + 20, PlayerPrefs.GetInt ("Cash"));
+		Assert.Equal (0, PlayerPrefs.GetInt ("0_LevelLock_1"));
 	}
 
 	[Fact]
@@ -99,6 +108,16 @@ public class MissionTests : Play
 		Do ("wait 2.5");
 		Assert.False (Active ("PlayerDeadObj(Clone)"));
 		Assert.Equal (" ' You Died ' ", TextOf ("Reason"));
+
+		// A shot that kills the player in the two seconds after a win doesn't fail it as well.
+		PlayerPrefs.SetInt ("BuyGun_6", 1);
+		Mission (3, 0);
+		Do ("wait 27.5");
+		Shoot (Enemies ()[0]);
+		Shoot (Enemies ()[0]);
+		Do ("wait 3");
+		Assert.True (Active ("LevelCompletedPanel"));
+		Assert.Equal (500 + 250 + 2 * 20, PlayerPrefs.GetInt ("Cash"));
 	}
 
 	[Fact]
