@@ -34,10 +34,6 @@ public class GamePlay_UIScript : MonoBehaviour
 
 	private SoundController SoundController;
 
-	public GamePlay_UIScript()
-	{
-	}
-
 	private void Start()
 	{
 		this.btnHealth.interactable = true;
@@ -45,13 +41,13 @@ public class GamePlay_UIScript : MonoBehaviour
 		this.BulletsCheck = false;
 		this.GameManager = GameObject.Find("GameManager").GetComponent<GameManagerScript>();
 		this.SoundController = GameObject.Find("SoundController").GetComponent<SoundController>();
-		base.InvokeRepeating("GunBullets", 0f, 0.1f);
-		base.gameObject.GetComponent<GoogleMobileAdsDemoScript>().RequestInterstitial();
+		this.InvokeRepeating("GunBullets", 0f, 0.1f);
+		this.gameObject.GetComponent<GoogleMobileAdsDemoScript>().RequestInterstitial();
 	}
 
 	private void Update()
 	{
-		this.PlayerHP_Slider.value = (float)this.PlayerHealth.HP;
+		this.PlayerHP_Slider.value = this.PlayerHealth.HP;
 		if (Input.GetKey(KeyCode.Home))
 		{
 			this.OnApplicationQuit();
@@ -81,7 +77,7 @@ public class GamePlay_UIScript : MonoBehaviour
 		GameObject.Find("Player").GetComponent<FPSController>().enabled = false;
 		if (JsonParsing.str_AMbanner_onpause == "1")
 		{
-			base.gameObject.GetComponent<GoogleMobileAdsDemoScript>().ShowInterstitial();
+			this.gameObject.GetComponent<GoogleMobileAdsDemoScript>().ShowInterstitial();
 		}
 	}
 
@@ -134,7 +130,7 @@ public class GamePlay_UIScript : MonoBehaviour
 
 	public void HealthBtnPressed()
 	{
-		base.StartCoroutine(this.HealthBtnPressedEnum());
+		this.StartCoroutine(this.HealthBtnPressedEnum());
 	}
 
 	public IEnumerator HealthBtnPressedEnum()
