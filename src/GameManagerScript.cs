@@ -1084,9 +1084,9 @@ public class GameManagerScript : MonoBehaviour
 						for (int i = 0; i <= 5; i++) {
 								// Clones are placed at EnemyInitiatePoint and parented under the
 								// EnemiesIns holder created in Start.
-								GameObject anim = (GameObject)Instantiate (Arr_Enemies [randomNumbers [i]], EnemyInitiatePoint.transform.position, Quaternion.identity);
-				anim.gameObject.transform.parent = EnemiesIns.transform;
-								EnemiesInstentiate.Add (anim);
+								GameObject enemy = (GameObject)Instantiate (Arr_Enemies [randomNumbers [i]], EnemyInitiatePoint.transform.position, Quaternion.identity);
+				enemy.transform.parent = EnemiesIns.transform;
+								EnemiesInstentiate.Add (enemy);
 						}
 
 						// Arr_EnemyIns is resized to the wave size, so the slider max below equals
@@ -1400,11 +1400,11 @@ public class GameManagerScript : MonoBehaviour
 
 		public IEnumerator HeadShotAmountTimeDelay ()
 		{
-				int HSKill = 0;
-				while (HSKill <= HeadSAmount) {
+				int HSAmount = 0;
+				while (HSAmount <= HeadSAmount) {
 						yield return StartCoroutine (WaitForRealSeconds (0.01f));
-						HSA_Text.text = HSKill.ToString ();
-						HSKill++;
+						HSA_Text.text = HSAmount.ToString ();
+						HSAmount++;
 				}
 		}
 
@@ -1420,21 +1420,21 @@ public class GameManagerScript : MonoBehaviour
 
 		public IEnumerator BodyShotAmountTimeDelay ()
 		{
-				int BSKill = 0;
-				while (BSKill <= BodySAmount) {
+				int BSAmount = 0;
+				while (BSAmount <= BodySAmount) {
 						yield return StartCoroutine (WaitForRealSeconds (0.01f));
-						BSA_Text.text = BSKill.ToString ();
-						BSKill++;
+						BSA_Text.text = BSAmount.ToString ();
+						BSAmount++;
 				}
 		}
 
 		public IEnumerator TotalKillTimeDelay ()
 		{
-				int BodyShot = 0;
-				while (BodyShot <= totalKilled) {
+				int Killed = 0;
+				while (Killed <= totalKilled) {
 						yield return StartCoroutine (WaitForRealSeconds (0.3f));
-						TK_Text.text = BodyShot.ToString ();
-						BodyShot++;
+						TK_Text.text = Killed.ToString ();
+						Killed++;
 				}
 		}
 		
