@@ -97,15 +97,15 @@ public class LevelManagerScript : MonoBehaviour {
 		// value outside SceneSwipe leaves every page hidden.
 		sceneIndexer = PlayerPrefs.GetInt("SceneNumber");
 
-		for(int temp=0; temp<= SceneSwipe.Length-1 ; temp++)
+		for(int cnt=0; cnt<= SceneSwipe.Length-1 ; cnt++)
 		{
-			if(temp == sceneIndexer)
+			if(cnt == sceneIndexer)
 			{
-				SceneSwipe[temp].SetActive(true);
+				SceneSwipe[cnt].SetActive(true);
 			}
 			else
 			{
-				SceneSwipe[temp].SetActive(false);
+				SceneSwipe[cnt].SetActive(false);
 			}
 		}
 
@@ -457,7 +457,7 @@ public class LevelManagerScript : MonoBehaviour {
 		    foreach (char letter in storySceneOneStrng.ToCharArray())
 		    {
 		        storySceneOneText.text += letter;
-					TypingSoundCntorl();
+					TypingSoundControl();
 		        	yield return new WaitForSeconds(0.08f);    
 		    }
 			btnLetsPlayS1.interactable = true;
@@ -468,17 +468,17 @@ public class LevelManagerScript : MonoBehaviour {
 		    foreach (char letter in storySceneTwoStrng.ToCharArray())
 		    {
 		        storySceneTwoText.text += letter;
-					TypingSoundCntorl();
+					TypingSoundControl();
 		        	yield return new WaitForSeconds(0.08f);    
 		    }
 			btnLetsPlayS2.interactable = true;
 		}
 		if(sceneIndexer == 2)
 		{
-		    foreach (char letterTwo in storySceneThreeStrng.ToCharArray())
+		    foreach (char letter in storySceneThreeStrng.ToCharArray())
 		    {
-		        storySceneThreeText.text += letterTwo;
-					TypingSoundCntorl();
+		        storySceneThreeText.text += letter;
+					TypingSoundControl();
 		        	yield return new WaitForSeconds(0.08f);    
 		    }
 			btnLetsPlayS3.interactable = true;
@@ -488,7 +488,7 @@ public class LevelManagerScript : MonoBehaviour {
 		    foreach (char letter in storySceneFourStrng.ToCharArray())
 		    {
 		        storySceneFourText.text += letter;
-					TypingSoundCntorl();
+					TypingSoundControl();
 		        	yield return new WaitForSeconds(0.08f);    
 		    }
 			btnLetsPlayS4.interactable = true;
@@ -542,7 +542,7 @@ if(PlayerPrefs.GetInt("sound")==1)
 		}
 	}
 
-	public void TypingSoundCntorl()
+	public void TypingSoundControl()
 	{
 		if(PlayerPrefs.GetInt("sound")==1)
 		{
