@@ -107,7 +107,7 @@ namespace UnityEngine
 
 		static List<MonoBehaviour> Behaviours ()
 		{
-			return objects.Where (o => o.activeInHierarchy).SelectMany (o => o.components.OfType<MonoBehaviour> ()).Where (b => b.enabled).ToList ();
+			return Objects.SelectMany (o => o.components.OfType<MonoBehaviour> ()).Where (b => b.enabled).ToList ();
 		}
 
 		static void Load (int index)

@@ -73,7 +73,7 @@ namespace UnityEngine
 	{
 		internal static List<Collider> Colliders ()
 		{
-			return Engine.objects.Where (o => o.activeInHierarchy).SelectMany (o => o.components.OfType<Collider> ()).ToList ();
+			return Engine.Objects.SelectMany (o => o.components.OfType<Collider> ()).ToList ();
 		}
 
 		// The nearest active collider on the ray.
