@@ -1094,8 +1094,8 @@ public class GameManagerScript : MonoBehaviour
 						Arr_EnemyIns = new GameObject[EnemiesInstentiate.Count];
 						EnemiesInstentiate.CopyTo (Arr_EnemyIns);
 						
-						foreach (GameObject gm in Arr_EnemyIns)
-				gm.SetActive (true);
+						foreach (GameObject enemy in Arr_EnemyIns)
+				enemy.SetActive (true);
 
 						// The wave size drives the slider; EnemyCountSlider then counts it down
 						// per kill.
